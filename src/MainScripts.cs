@@ -6,8 +6,8 @@ public class MainScripts : UnityEngine.MonoBehaviour {
 	public void Start()
 	{
 		// Only the file's existence matters: File.Create truncates any existing file on every
-		// start and returns an open stream that is not disposed here, so the handle stays open.
-		System.IO.File.Create(UnityEngine.Application.persistentDataPath + "/Sys_Androidv3" + ".ini");
+		// start, and its stream is closed at once so the next start can open it again.
+		System.IO.File.Create(UnityEngine.Application.persistentDataPath + "/Sys_Androidv3" + ".ini").Dispose();
 	}
 
 	public void Check_First()

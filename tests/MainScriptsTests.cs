@@ -16,6 +16,7 @@ public class MainScriptsTests {
 	public void Start_marks_the_content_installed()
 	{
 		script.Start();
+		script.Start();
 		Assert.True(File.Exists(Application.persistentDataPath + "/Sys_Androidv3.ini"));
 	}
 
